@@ -13,8 +13,8 @@ namespace ParametryTowarow
         /// </summary>
         public frmFilter()
         {
-            // Each flag combo gets "wszystkie", "tak" and "nie" in this order. DoFilter treats
-            // index 1 as "yes" and every other index as "no".
+            // Each flag combo gets "wszystkie", "tak" and "nie" in this order. DoFilter adds no
+            // condition for index 0, filters for 1 at index 1 and for 0 at index 2.
             InitializeComponent();
             cmbSklepInternet.Items.Add("wszystkie");
             cmbSklepInternet.Items.Add("tak");

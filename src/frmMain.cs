@@ -135,19 +135,16 @@ namespace ParametryTowarow
                     strSQL = "SELECT MAX(dok_DataWyst) FROM dok__Dokument";
                     myCommand.CommandText = strSQL;
                     myValue = myCommand.ExecuteScalar();
-                    // The MAX result is parsed with a fixed pattern. A provider that returns the
-                    // date in another text form makes ParseExact throw, and the catch closes the
-                    // form.
+                    // The provider returns the MAX result as a date, so it is taken as it is,
+                    // whatever text form the machine's regional settings give it.
                     if (!Convert.IsDBNull(myValue) && myValue.ToString().Length > 0)
-                        DataDokumentu = DateTime.ParseExact(myValue.ToString(), "yyyy-MM-dd HH:mm:ss",
-                                new CultureInfo("pl-PL", true));
+                        DataDokumentu = (DateTime)myValue;
 
                     strSQL = "SELECT MAX(nzf_Data) FROM nz__Finanse";
                     myCommand.CommandText = strSQL;
                     myValue = myCommand.ExecuteScalar();
                     if (!Convert.IsDBNull(myValue) && myValue.ToString().Length > 0)
-                        DataNotesu = DateTime.ParseExact(myValue.ToString(), "yyyy-MM-dd HH:mm:ss",
-                                new CultureInfo("pl-PL", true));
+                        DataNotesu = (DateTime)myValue;
                     // Keeps the latest of today, the newest document date and the newest note
                     // date.
                     if (DateTime.Compare(DataDokumentu, DataSys) > 0)
@@ -359,14 +356,16 @@ namespace ParametryTowarow
             CheckUnCheckRow(true, e.X, e.Y);
             if (Control.ModifierKeys == Keys.Shift)
             {
-                // m_nRowNumber still holds the earlier row at this point, because the click is
-                // handled after CurrentCellChanged. Only one of the two loops runs, depending on
-                // the direction. Both leave the range end in its clicked state.
+                // m_nRowNumber still holds the earlier row at this point, because
+                // CurrentCellChanged does not store the row while the button is down. Only one of
+                // the two loops runs, depending on the direction. Both leave the range end in its
+                // clicked state.
                 for (int i = m_nRowNumber; i < myResultGrid.CurrentRowIndex; i++)
                     myResultGrid.dataView[i]["w_IsSelect"] = 1;
                 for (int i = myResultGrid.CurrentRowIndex; i < m_nRowNumber; i++)
                     myResultGrid.dataView[i]["w_IsSelect"] = 1;
             }
+            m_nRowNumber = myResultGrid.CurrentRowIndex;
         }
 
         /// <summary>
@@ -387,8 +386,10 @@ namespace ParametryTowarow
         /// <param name="e">Argumenty zdarzenia</param>
         private void MyResultGridCurrentCellChanged(object sender, System.EventArgs e)
         {
-            // Remembered for the Shift-click range in MyResultGridMouseClick.
-            m_nRowNumber = myResultGrid.CurrentRowIndex;
+            // Remembered for the Shift-click range in MyResultGridMouseClick. A click moves the
+            // current row while its button is down, so the click itself stores it when it ends.
+            if (Control.MouseButtons == MouseButtons.None)
+                m_nRowNumber = myResultGrid.CurrentRowIndex;
         }
 
         /// <summary>
@@ -971,15 +972,15 @@ namespace ParametryTowarow
                     strFilter += " AND (w_Symbol LIKE '%" + EscapeLikeValue(myFilter.txtSymbol.Text.Trim()) + "%')";
                 if (myFilter.txtNazwa.Text.Trim().Length > 0)
                     strFilter += " AND (w_Nazwa LIKE '%" + EscapeLikeValue(myFilter.txtNazwa.Text.Trim()) + "%')";
-                // An empty combo text means no choice was made. Index 1 ("tak") filters for 1, and
-                // any other choice, including "wszystkie" at index 0, filters for 0.
-                if (myFilter.cmbSklepInternet.Text.Trim().Length > 0)
+                // No choice or "wszystkie" at index 0 adds no condition. Index 1 ("tak") filters
+                // for 1 and index 2 ("nie") for 0.
+                if (myFilter.cmbSklepInternet.SelectedIndex > 0)
                     strFilter += " AND (w_SklepInternet = " +
                         (myFilter.cmbSklepInternet.SelectedIndex == 1 ? "1" : "0") + ")";
-                if (myFilter.cmbSerwisAukcyjny.Text.Trim().Length > 0)
+                if (myFilter.cmbSerwisAukcyjny.SelectedIndex > 0)
                     strFilter += " AND (w_SerwisAukcyjny = " +
                         (myFilter.cmbSerwisAukcyjny.SelectedIndex == 1 ? "1" : "0") + ")";
-                if (myFilter.cmbSprzedazMobilna.Text.Trim().Length > 0)
+                if (myFilter.cmbSprzedazMobilna.SelectedIndex > 0)
                     strFilter += " AND (w_SprzedazMobilna = " +
                         (myFilter.cmbSprzedazMobilna.SelectedIndex == 1 ? "1" : "0") + ")";
             }
