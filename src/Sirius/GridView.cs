@@ -70,7 +70,8 @@ namespace Sirius
         public void MakeSort()
         {
             // Only the column styles with header text are counted, so a column without a header
-            // (the tick column) is never a sort column. No match leaves the data unsorted.
+            // (the tick column) is never a sort column. No match leaves the data unsorted. The
+            // rows stay as many as before, so the grid is drawn again here.
             string strSort = "";
             int n = 0;
 
@@ -78,6 +79,7 @@ namespace Sirius
                 if (dgStyle.HeaderText.Length > 0 && ++n == SortedColumn)
                     strSort = dgStyle.MappingName + (SortAscent ? " ASC" : " DESC");
             dataView.Sort = strSort;
+            Invalidate();
             if (SortChanged != null)
                 SortChanged(this, EventArgs.Empty);
         }
