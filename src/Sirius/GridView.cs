@@ -90,8 +90,8 @@ namespace Sirius
         /// <param name="e">Argumenty zdarzenia</param>
         protected override void OnEnter(EventArgs e)
         {
-            // An empty list has no cell to edit, but Mono's DataGrid starts editing the first
-            // row on entering and fails, so entering an empty list is left to the control.
+            // An empty list has no cell to edit, but Mono's DataGrid still starts editing its
+            // first row on entering, and fails. So the grid starts editing only when it has rows.
             if (Count > 0)
                 base.OnEnter(e);
         }
