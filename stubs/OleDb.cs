@@ -81,19 +81,15 @@ namespace System.Data.OleDb
     public sealed class OleDbCommand : IDisposable
     {
         private OdbcCommand m_Command = new OdbcCommand();
-        private OleDbConnection m_Connection;
-        private OleDbTransaction m_Transaction;
 
         public OleDbConnection Connection
         {
-            get { return m_Connection; }
-            set { m_Connection = value; m_Command.Connection = value.m_Connection; }
+            set { m_Command.Connection = value.m_Connection; }
         }
 
         public OleDbTransaction Transaction
         {
-            get { return m_Transaction; }
-            set { m_Transaction = value; m_Command.Transaction = value.m_Transaction; }
+            set { m_Command.Transaction = value.m_Transaction; }
         }
 
         public string CommandText

@@ -13,7 +13,7 @@ namespace Sirius
         /// <summary>
         /// Lista, w której jest kolumna
         /// </summary>
-        protected GridView m_Grid;
+        private GridView m_Grid;
 
         /// <summary>
         /// Czcionka tekstu
