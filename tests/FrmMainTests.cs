@@ -80,6 +80,17 @@ namespace ParametryTowarow.Tests
             Wybierz(form, "tcmbGrupa", "> wszystkie <");
             Wybierz(form, "tcmbCecha", "> wszystkie <");
             Assert.Equal(Wszystkie, Symbole(form));
+
+            // A change that keeps the number of rows is drawn too.
+            Wybierz(form, "tcmbCecha", "> brak <");
+            Assert.Equal(new[] { "ZSZ-07" }, Symbole(form));
+            Czekaj(200);
+            bool narysowana = false;
+            Siatka(form).Invalidated += delegate { narysowana = true; };
+            Wybierz(form, "tcmbCecha", "Nowość");
+            Czekaj(200);
+            Assert.Equal(new[] { "DLK-10" }, Symbole(form));
+            Assert.True(narysowana);
         }
 
         // J4

@@ -70,8 +70,7 @@ namespace Sirius
         public void MakeSort()
         {
             // Only the column styles with header text are counted, so a column without a header
-            // (the tick column) is never a sort column. No match leaves the data unsorted. The
-            // rows stay as many as before, so the grid is drawn again here.
+            // (the tick column) is never a sort column. No match leaves the data unsorted.
             string strSort = "";
             int n = 0;
 
@@ -79,9 +78,31 @@ namespace Sirius
                 if (dgStyle.HeaderText.Length > 0 && ++n == SortedColumn)
                     strSort = dgStyle.MappingName + (SortAscent ? " ASC" : " DESC");
             dataView.Sort = strSort;
-            Invalidate();
             if (SortChanged != null)
                 SortChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Nowe źródło danych
+        /// </summary>
+        /// <param name="e">Argumenty zdarzenia</param>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            // Mono's DataGrid draws the list again only when the number of rows changes, so a
+            // new RowFilter or Sort that keeps it would leave the old rows on the screen.
+            if (dataView != null)
+                dataView.ListChanged += new ListChangedEventHandler(DataViewListChanged);
+            base.OnDataSourceChanged(e);
+        }
+
+        /// <summary>
+        /// Zmiana wierszy wyświetlanych danych
+        /// </summary>
+        /// <param name="sender">Wyświetlane dane</param>
+        /// <param name="e">Argumenty zdarzenia</param>
+        private void DataViewListChanged(object sender, ListChangedEventArgs e)
+        {
+            Invalidate();
         }
 
         /// <summary>
