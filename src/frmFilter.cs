@@ -40,7 +40,7 @@ namespace ParametryTowarow
             cmbSklepInternet.SelectedIndex = 0;
             cmbSerwisAukcyjny.SelectedIndex = 0;
             cmbSprzedazMobilna.SelectedIndex = 0;
-            this.txtSymbol.Focus();
+            this.ActiveControl = this.txtSymbol;
         }
     }
 }

@@ -303,6 +303,7 @@ namespace ParametryTowarow
 
                     // Położenie obiektów
                     FrmMainResizeEnd(null, null);
+                    cuKey.Close();
                 }
             }
             catch (Exception ex)
@@ -930,6 +931,7 @@ namespace ParametryTowarow
             // cuKey is used here without the null check the column widths use above.
             myValue = cuKey.GetValue("RowHeight", (object)n);           
             Int32.TryParse(myValue.ToString(), out n);
+            cuKey.Close();
             gv.RowHeight = n;
 
             // Grid-level sorting is turned off here because sorting goes through the menu,
@@ -1193,6 +1195,7 @@ namespace ParametryTowarow
                         cuKey.SetValue("Width", this.Width);
                         cuKey.SetValue("Height", this.Height);
                     }
+                    cuKey.Close();
                 }
             }
 
@@ -1202,7 +1205,10 @@ namespace ParametryTowarow
             if (cuKey == null)
                 cuKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(strKeyName);
             if (cuKey != null)              
+            {
                 cuKey.SetValue("RowHeight", myResultGrid.RowHeight);  
+                cuKey.Close();
+            }
         }
     }
 }
