@@ -269,14 +269,14 @@ namespace ParametryTowarow
                 {
                     // The default is the enum value itself, so a missing "State" value still
                     // unboxes as int. A value of a non-integer type would throw in this cast.
-                    myValue = cuKey.GetValue("State", (object)FormWindowState.Normal);
+                    myValue = cuKey.GetValue("State", FormWindowState.Normal);
                     if ((int)myValue == (int)FormWindowState.Maximized)
                         WindowState = FormWindowState.Maximized;
                     else
                     {
                         // Szerokość okna formy
                         n = m_StartWidth;
-                        myValue = cuKey.GetValue("Width", (object)n);
+                        myValue = cuKey.GetValue("Width", n);
                         // A value that fails to parse sets n to 0, and the form's MinimumSize then
                         // takes over.
                         Int32.TryParse(myValue.ToString(), out n);
@@ -284,19 +284,19 @@ namespace ParametryTowarow
 
                         // Wysokość okna formy
                         n = m_StartHeight;
-                        myValue = cuKey.GetValue("Height", (object)n);
+                        myValue = cuKey.GetValue("Height", n);
                         Int32.TryParse(myValue.ToString(), out n);
                         Height = n;
 
                         // Lewy górny róg okna formy
                         n = (Screen.PrimaryScreen.Bounds.Width - Width) / 2;
-                        myValue = cuKey.GetValue("X", (object)n);
+                        myValue = cuKey.GetValue("X", n);
                         Int32.TryParse(myValue.ToString(), out n);
                         Left = n;
 
                         // Górna krawędź okna formy
                         n = (Screen.PrimaryScreen.Bounds.Height - Height) / 2;
-                        myValue = cuKey.GetValue("Y", (object)n); ;
+                        myValue = cuKey.GetValue("Y", n);
                         Int32.TryParse(myValue.ToString(), out n);
                         Top = n;
                     }
@@ -863,7 +863,7 @@ namespace ParametryTowarow
             n = 110;
             if (cuKey != null)
             {
-                myValue = cuKey.GetValue(myStyle.HeaderText, (object)n);
+                myValue = cuKey.GetValue(myStyle.HeaderText, n);
                 Int32.TryParse(myValue.ToString(), out n);
             }
             myStyle.Width = n;
@@ -877,7 +877,7 @@ namespace ParametryTowarow
             n = 170;
             if (cuKey != null)
             {
-                myValue = cuKey.GetValue(myStyle.HeaderText, (object)n);
+                myValue = cuKey.GetValue(myStyle.HeaderText, n);
                 Int32.TryParse(myValue.ToString(), out n);
             }
             myStyle.Width = n;
@@ -890,7 +890,7 @@ namespace ParametryTowarow
             n = 120;
             if (cuKey != null)
             {
-                myValue = cuKey.GetValue(myStyle.HeaderText, (object)n);
+                myValue = cuKey.GetValue(myStyle.HeaderText, n);
                 Int32.TryParse(myValue.ToString(), out n);
             }
             myStyle.Width = n;
@@ -904,7 +904,7 @@ namespace ParametryTowarow
             n = 120;
             if (cuKey != null)
             {
-                myValue = cuKey.GetValue(myStyle.HeaderText, (object)n);
+                myValue = cuKey.GetValue(myStyle.HeaderText, n);
                 Int32.TryParse(myValue.ToString(), out n);
             }
             myStyle.Width = n;
@@ -918,7 +918,7 @@ namespace ParametryTowarow
             n = 120;
             if (cuKey != null)
             {
-                myValue = cuKey.GetValue(myStyle.HeaderText, (object)n);
+                myValue = cuKey.GetValue(myStyle.HeaderText, n);
                 Int32.TryParse(myValue.ToString(), out n);
             }
             myStyle.Width = n;
@@ -929,7 +929,7 @@ namespace ParametryTowarow
             // example, a 13 px font with one line gives 16 px.
             n = (int)(Font.GetHeight() * 1.25) * gv.RowLines;
             // cuKey is used here without the null check the column widths use above.
-            myValue = cuKey.GetValue("RowHeight", (object)n);           
+            myValue = cuKey.GetValue("RowHeight", n);           
             Int32.TryParse(myValue.ToString(), out n);
             cuKey.Close();
             gv.RowHeight = n;
@@ -1188,7 +1188,7 @@ namespace ParametryTowarow
                     cuKey.SetValue("State", (int)this.WindowState);
 
                     // Rozmiar
-                    if ((int)this.WindowState == (int)FormWindowState.Normal)
+                    if (this.WindowState == FormWindowState.Normal)
                     {
                         cuKey.SetValue("X", this.Left);
                         cuKey.SetValue("Y", this.Top);
