@@ -196,8 +196,6 @@ namespace ParametryTowarow
                 {
                     // Fills the group and feature combos. Value 0 means "all", -1 means "none",
                     // and real ids follow. DoFilter depends on exactly these values.
-                    int n1;
-
                     myCommand.Connection = m_Connection;
                     strSQL = "SELECT grt_Id, grt_Nazwa FROM sl_GrupaTw";
                     strSQL = strSQL + " ORDER BY grt_Nazwa";
@@ -226,10 +224,10 @@ namespace ParametryTowarow
                     tcmbCecha.Items.Add(new ComboItem("> brak <", -1));
                     while (myDataReader.Read())
                     {
-                        n1 = 0;
-                        Int32.TryParse(myDataReader.GetValue(0).ToString(), out n1);
-                        if (n1 != 0)
-                            tcmbCecha.Items.Add(new ComboItem(myDataReader.GetValue(1).ToString(), n1));
+                        n = 0;
+                        Int32.TryParse(myDataReader.GetValue(0).ToString(), out n);
+                        if (n != 0)
+                            tcmbCecha.Items.Add(new ComboItem(myDataReader.GetValue(1).ToString(), n));
                     }
                     myDataReader.Close();
                 }
