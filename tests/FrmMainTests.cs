@@ -26,7 +26,6 @@ namespace ParametryTowarow.Tests
                 okno.Close();
         }
 
-        // J1
         [Fact]
         public void Start_KontrolaNipOdrzucaFirme()
         {
@@ -37,7 +36,6 @@ namespace ParametryTowarow.Tests
             Assert.True(form.IsDisposed);
         }
 
-        // J1
         [Fact]
         public void Start_BazaNieosiagalna_Blad()
         {
@@ -47,7 +45,7 @@ namespace ParametryTowarow.Tests
             Assert.True(form.Visible == false && form.IsDisposed);
         }
 
-        // J2, with blocked and deleted products left out
+        // Blocked and deleted products are left out.
         [Fact]
         public void Lista_AktywneTowaryWgSymbolu()
         {
@@ -67,7 +65,6 @@ namespace ParametryTowarow.Tests
             Assert.False(((Panel)Pole(form, "panelWait")).Visible);
         }
 
-        // J3
         [Fact]
         public void GrupaICecha_ZawezajaListe()
         {
@@ -93,7 +90,6 @@ namespace ParametryTowarow.Tests
             Assert.True(narysowana);
         }
 
-        // J4
         [Fact]
         public void Filtr_DialogOkIAnuluj()
         {
@@ -116,7 +112,6 @@ namespace ParametryTowarow.Tests
             Assert.True(Menu(form, "mnDeleteFilter").Checked);
         }
 
-        // J5
         [Fact]
         public void UsunFiltr_WszystkieWierszeIPustyDialog()
         {
@@ -185,7 +180,7 @@ namespace ParametryTowarow.Tests
             Assert.Equal(new[] { "DLK-10" }, Symbole(form));
         }
 
-        // J6, with the sort column numbering
+        // Also checks the sort column numbering.
         [Fact]
         public void Sortowanie_WgMenu()
         {
@@ -210,7 +205,6 @@ namespace ParametryTowarow.Tests
                 }
         }
 
-        // J7
         [Fact]
         public void Zaznaczanie_KlikShiftSpacjaIWszystkie()
         {
@@ -231,7 +225,7 @@ namespace ParametryTowarow.Tests
             Assert.Empty(Zaznaczone(form));
         }
 
-        // J8: only the ticked rows that the list shows
+        // Only the ticked rows that the list shows.
         [Fact]
         public void Wykonaj_UstawiaFlageZaznaczonym()
         {
@@ -255,7 +249,7 @@ namespace ParametryTowarow.Tests
             Assert.Equal(0, Wykonaj("SELECT tw_SerwisAukcyjny FROM tw__Towar WHERE tw_Symbol = ?", "MLT-01"));
         }
 
-        // J8: a database error rolls back every row; nothing ticked does nothing
+        // A database error rolls back every row; nothing ticked does nothing.
         [Fact]
         public void Wykonaj_BladWycofujeWszystko()
         {
@@ -274,7 +268,6 @@ namespace ParametryTowarow.Tests
             Assert.Empty(Zaznaczone(form));
         }
 
-        // J9
         [Fact]
         public void Odswiez_DaneFiltrISortowanie()
         {
@@ -291,7 +284,6 @@ namespace ParametryTowarow.Tests
             Assert.True(Menu(form, "mnNazwa").Checked && !Menu(form, "mnSymbol").Checked);
         }
 
-        // J10
         [Fact]
         public void Uklad_SzerokosciWysokoscWierszyIPanel()
         {
@@ -313,7 +305,7 @@ namespace ParametryTowarow.Tests
             Assert.Equal(grid.Left + (grid.Width - panel.Width) / 2, panel.Left);
         }
 
-        // J11, with the layout saved on close
+        // The layout is saved on close.
         [Fact]
         public void Zakoncz_ZamykaPolaczenieIZapisujeUklad()
         {
