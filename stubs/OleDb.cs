@@ -94,7 +94,6 @@ namespace System.Data.OleDb
 
         public string CommandText
         {
-            get { return m_Command.CommandText; }
             set { m_Command.CommandText = value; }
         }
 
