@@ -88,6 +88,17 @@ namespace ParametryTowarow.Tests
             Czekaj(200);
             Assert.Equal(new[] { "DLK-10" }, Symbole(form));
             Assert.True(narysowana);
+
+            // From an empty list to rows: the grid holds them, and a click still ticks its row.
+            Wybierz(form, "tcmbGrupa", "Narzędzia");
+            Assert.Empty(Symbole(form));
+            Wybierz(form, "tcmbGrupa", "> wszystkie <");
+            Czekaj(200);
+            Assert.Equal(new[] { "DLK-10" }, Symbole(form));
+            Assert.Equal(1, Siatka(form).VisibleRowCount);
+            Wybierz(form, "tcmbCecha", "> wszystkie <");
+            Kliknij(Siatka(form), 2, false);
+            Assert.Equal(new[] { "MLT-01" }, Zaznaczone(form));
         }
 
         [Fact]

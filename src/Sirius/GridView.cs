@@ -41,6 +41,11 @@ namespace Sirius
         public event EventHandler SortChanged;
 
         /// <summary>
+        /// Dane powiązane z listą przez jej własny kontekst
+        /// </summary>
+        private DataView m_BoundView;
+
+        /// <summary>
         /// Konstruktor klasy
         /// </summary>
         public GridView()
@@ -90,8 +95,15 @@ namespace Sirius
         {
             // Mono's DataGrid draws the list again only when the number of rows changes, so a
             // new RowFilter or Sort that keeps it would leave the old rows on the screen.
-            if (dataView != null)
+            // DataViewListChanged must also see each change before the grid's CurrencyManager
+            // does, so the grid takes a new one, made after the handler is in place. The new
+            // binding calls this method again for the same view.
+            if (dataView != null && dataView != m_BoundView)
+            {
+                m_BoundView = dataView;
                 dataView.ListChanged += new ListChangedEventHandler(DataViewListChanged);
+                BindingContext = new BindingContext();
+            }
             base.OnDataSourceChanged(e);
         }
 
@@ -102,6 +114,12 @@ namespace Sirius
         /// <param name="e">Argumenty zdarzenia</param>
         private void DataViewListChanged(object sender, ListChangedEventArgs e)
         {
+            // When an empty list gets rows, Mono's CurrencyManager moves to the first one before it
+            // tells the grid to rebuild its rows. The grid fails on the row it does not hold yet,
+            // and from then on no longer moves its current cell. A new CurrencyManager, which
+            // already holds the rows, has the grid rebuild them before the old one moves.
+            if (Count > 0 && ListManager.Position < 0)
+                BindingContext = new BindingContext();
             Invalidate();
         }
 
